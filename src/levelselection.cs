@@ -135,8 +135,7 @@ public class levelselection : MonoBehaviour {
 						Clicksound.GetComponent<AudioSource>().Play();
 						loadingObject.SetActive(true);
 					Invoke("showAds",0.5f);
-						// Levels 11 and 13 schedule loadingToDisert, which must exist on this
-						// object at runtime for the load to happen.
+						// Levels 11 and 13 load the desert scene through loadingToDisert.
 						Invoke("loadingToDisert",1.2f);
 				}
 
@@ -188,6 +187,11 @@ admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize (280,80), admob
 	void loadingGreenView(){
 				// All other train levels share this scene and vary only by count.
 				Application.LoadLevel("TrainShooter");
+		
+		}
+	void loadingToDisert(){
+				// Levels 11 and 13 play in the desert scene, also set up by count.
+				Application.LoadLevel("Disert");
 		
 		}
 }
