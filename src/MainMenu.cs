@@ -25,12 +25,13 @@ public class MainMenu : MonoBehaviour {
 		void Update () {
 				
 		// clearfaield.istru is static and set by "next", so after returning from a cleared level
-		// the second panel shows every frame. It resets only when clearfaield.Start runs again.
+		// the second panel shows once; the flag is cleared here so "back" can show the first.
 		if(clearfaield.istru==true)
 			
 				{
 			mainmenu[1].SetActive(true);
 			mainmenu[0].SetActive(false);
+			clearfaield.istru=false;
 				 	
 				 	}
 		
