@@ -61,20 +61,19 @@ public class buslevelunlocking : MonoBehaviour {
 				
 			}
 
-			// These three checks read the train selection, not the bus one.
-			if(levelselection.count==13){
+			if(BusLevelSelection.count==13){
 				PlayerPrefs.SetInt("level15",15);
 				
 				
 			}
 
-			if(levelselection.count==14){
+			if(BusLevelSelection.count==14){
 				PlayerPrefs.SetInt("level16",16);
 				
 				
 			}
 
-			if(levelselection.count==15){
+			if(BusLevelSelection.count==15){
 				PlayerPrefs.SetInt("level17",17);
 				
 				
