@@ -34,16 +34,16 @@ namespace UnityEngine {
 		}
 
 		public static void Frame () {
-			var active = objects.Where(o => o.activeSelf).ToList();
-			foreach (var c in active.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => !b.awoken).ToList()) {
+			var behaviours = objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			foreach (var c in behaviours.Where(b => !b.awoken)) {
 				c.awoken = true;
 				Call(c, "Awake");
 			}
-			foreach (var c in active.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => !b.started).ToList()) {
+			foreach (var c in behaviours.Where(b => !b.started)) {
 				c.started = true;
 				Call(c, "Start");
 			}
-			foreach (var c in active.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
+			foreach (var c in behaviours)
 				if (c.enabled && c.gameObject.activeSelf)
 					Call(c, "Update");
 			now += Time.deltaTime;
