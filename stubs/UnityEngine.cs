@@ -61,15 +61,20 @@ namespace UnityEngine {
 		}
 
 		internal static void Schedule (MonoBehaviour target, string name, float delay) {
-			var method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+			var method = Method(target, name);
 			if (method == null)
 				Console.WriteLine("error: Trying to Invoke method: " + target.GetType().Name + "." + name + " couldn't be called.");
 			else
 				invokes.Add((target, method, now + delay));
 		}
 
+		/// <summary>The component's method of that name with no parameters, private or public, as the engine finds it.</summary>
+		static MethodInfo Method (MonoBehaviour c, string name) {
+			return c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+		}
+
 		static void Call (MonoBehaviour c, string name) {
-			c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(c, null);
+			Method(c, name)?.Invoke(c, null);
 		}
 
 		static void Load () {
