@@ -95,7 +95,8 @@ public class buslevelunlocking : MonoBehaviour {
 		}
 
 		if(s=="menu"){
-
+			admob.Admob.Instance().removeNativeBanner("Native2");
+			admob.Admob.Instance().removeNativeBanner("Native3");
 
 
 			Clicksound.GetComponent<AudioSource>().Play();

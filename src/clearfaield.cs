@@ -143,7 +143,8 @@ public class clearfaield : MonoBehaviour {
 		}
 
 		if(s=="menu"){
-
+			admob.Admob.Instance().removeNativeBanner("Native2");
+			admob.Admob.Instance().removeNativeBanner("Native3");
 
 
 			Clicksound.GetComponent<AudioSource>().Play();
