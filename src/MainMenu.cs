@@ -24,14 +24,14 @@ public class MainMenu : MonoBehaviour {
 		// Update is called once per frame
 		void Update () {
 				
-		// clearfaield.istru is static and set by "next", so after returning from a cleared level
+		// clearfaield.nextPressed is static and set by "next", so after returning from a cleared level
 		// the second panel shows once; the flag is cleared here so "back" can show the first.
-		if(clearfaield.istru==true)
+		if(clearfaield.nextPressed==true)
 			
 				{
 			mainmenu[1].SetActive(true);
 			mainmenu[0].SetActive(false);
-			clearfaield.istru=false;
+			clearfaield.nextPressed=false;
 				 	
 				 	}
 		

@@ -12,12 +12,12 @@ public class buslevelunlocking : MonoBehaviour {
 	/// The static is reset in Start, so it is true only after "next" until the next scene with this
 	/// script starts.
 	/// </summary>
-	public static bool istru;
+	public static bool nextPressed;
 	public FPSInputControllerMobile mobilecontrol;
 	// Use this for initialization
 	void Start () {
 		loadingObj.SetActive(false);
-		istru=false;
+		nextPressed=false;
 		Time.timeScale=1;
 	
 	}
@@ -34,7 +34,7 @@ public class buslevelunlocking : MonoBehaviour {
 			
 			Time.timeScale=1;
 			Clicksound.GetComponent<AudioSource>().Play();
-			istru=true;
+			nextPressed=true;
 			// Bus levels 1 to 4 write the same keys and values as train levels 9 to 12. The lock
 			// screens read them through a value match, so both modes unlock the same entries.
 			if(BusLevelSelection.count==1){

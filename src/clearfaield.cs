@@ -8,7 +8,7 @@ public class clearfaield : MonoBehaviour {
 	public GameObject Clicksound ;
 	public GameObject pausemenu ;
 	public GameObject loadingObj ;
-	public static bool istru;
+	public static bool nextPressed;
 	public FPSInputControllerMobile mobilecontrol;
 	// Use this for initialization
 	void Start () {
@@ -16,7 +16,7 @@ public class clearfaield : MonoBehaviour {
 		admob.Admob.Instance().removeNativeBanner("Native2");
 		admob.Admob.Instance().removeNativeBanner("Native3");
 		loadingObj.SetActive(false);
-		istru=false;
+		nextPressed=false;
 		Time.timeScale=1;
 	
 	}
@@ -32,7 +32,7 @@ public class clearfaield : MonoBehaviour {
 			// next level
 			Time.timeScale=1;
 			Clicksound.GetComponent<AudioSource>().Play();
-			istru=true;
+			nextPressed=true;
 
 			// Example: count 9 stores "cleareddddddddd"=11, which busunlock reads to hide lock 0.
 			if(levelselection.count==1){

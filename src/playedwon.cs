@@ -9,7 +9,7 @@ public class playedwon : MonoBehaviour
 	public  GameObject[] Player;
 	public GameObject ClearLevel ;
 	public GameObject FailedLevel ;
-	public static bool istruee;
+	public static bool levelCleared;
 	bool iscalled;
 	public Text enemytex;
 public GameObject playerfalse;
@@ -18,7 +18,7 @@ public GameObject playerfalse;
 	{
 		Time.timeScale=1;
 		iscalled=false;
-		istruee=false;
+		levelCleared=false;
 		ClearLevel.SetActive(false);
 		FailedLevel.SetActive(false);
 				playerfalse.SetActive(true);
@@ -37,7 +37,7 @@ public GameObject playerfalse;
 				Player = GameObject.FindGameObjectsWithTag ("Finish");
 				if(Player.Length<=0)
 		{
-			istruee=true;
+			levelCleared=true;
 						playerfalse.SetActive(false);
 						ClearLevel.SetActive(true);
 			// The timer is pushed up so the fail screen cannot fire once the level is cleared.

@@ -11,12 +11,12 @@ public class timeronscreen : MonoBehaviour {
 		public Text timer;
 		public static float time;
 		public int changetimer;
-		public static bool istrue;
+		public static bool timeUp;
 		bool shown;
 		// Use this for initialization
 		void Start () {
 				shown=false;
-				istrue=false;
+				timeUp=false;
 				// Seconds per level. For example, count 7 gives 240. A count of 0 or one above 15
 				// keeps the previous static value.
 				if (levelselection.count==1) {
@@ -94,13 +94,13 @@ public class timeronscreen : MonoBehaviour {
 
 				// This is applied after the display update, so the timer holds at about 20 while
 				// cleared.
-				if (playedwon.istruee == true) {	
+				if (playedwon.levelCleared == true) {	
 						time = 20;
 				}
 
 				if (time <= 0) {
 						
-						istrue = true;
+						timeUp = true;
 						time = 0;
 
 						faildlevel.SetActive (true);

@@ -18,8 +18,8 @@ public abstract class GameTest : IDisposable {
 	protected GameTest () {
 		levelselection.count = 0;
 		BusLevelSelection.count = 0;
-		clearfaield.istru = false;
-		playedwon.istruee = false;
+		clearfaield.nextPressed = false;
+		playedwon.levelCleared = false;
 		UnityEngine.Advertisements.Advertisement.ready = false;
 		Heyzap.HZInterstitialAd.available = false;
 		admob.Admob.Instance().banners.Clear();
